@@ -12,14 +12,8 @@ public class ResourcesTests
     // WPF does not load here, so the resource is read from the built assembly, not through the control.
     using var stream = Assembly.Load("Branding").GetManifestResourceStream("Branding.Properties.Resources.resources");
     Assert.NotNull(stream);
-    var values = new Dictionary<string, object?>();
-    using (var reader = new ResourceReader(stream))
-    {
-      foreach (System.Collections.DictionaryEntry entry in reader)
-      {
-        values[(string)entry.Key] = entry.Value;
-      }
-    }
+    using var reader = new ResourceReader(stream);
+    var values = reader.Cast<System.Collections.DictionaryEntry>().ToDictionary(e => (string)e.Key, e => e.Value);
 
     foreach (var key in new[] { "iolodefault_shortname", "iolodefault_ecommid", "iolodefault_productid",
                                 "department", "partner", "channel", "campaign", "language" })
