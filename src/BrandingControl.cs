@@ -39,31 +39,31 @@ public class BrandingControl : Control
     tmp = (string)Properties.Resources.ResourceManager.GetObject("department");
     // Each optional tag stays null unless its resource differs, case-sensitively, from the
     // placeholder; a missing key throws here.
-    if (! tmp.Equals("*DEPARTMENT*"))
+    if (! tmp.Equals("XDEPARTMENTX"))
     {
       Department = tmp;
     }
 
     tmp = (string)Properties.Resources.ResourceManager.GetObject("partner");
-    if (!tmp.Equals("*PARTNER*"))
+    if (!tmp.Equals("XPARTNERX"))
     {
       Partner = tmp;
     }
 
     tmp = (string)Properties.Resources.ResourceManager.GetObject("channel");
-    if (!tmp.Equals("*CHANNEL*"))
+    if (!tmp.Equals("XCHANNELX"))
     {
       Channel = tmp;
     }
 
     tmp = (string)Properties.Resources.ResourceManager.GetObject("campaign");
-    if (!tmp.Equals("*CAMPAIGN*"))
+    if (!tmp.Equals("XCAMPAIGNX"))
     {
       Campaign = tmp;
     }
 
     tmp = (string)Properties.Resources.ResourceManager.GetObject("language");
-    if (!tmp.Equals("*LANGUAGE*"))
+    if (!tmp.Equals("XLANGUAGEX"))
     {
       Language = tmp;
     }

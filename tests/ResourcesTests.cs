@@ -1,4 +1,7 @@
 using System.Reflection;
+using System.Reflection.Metadata;
+using System.Reflection.Metadata.Ecma335;
+using System.Reflection.PortableExecutable;
 using System.Resources;
 using Xunit;
 
@@ -21,5 +24,14 @@ public class ResourcesTests
       Assert.True(values.TryGetValue(key, out var value), key + " is missing");
       Assert.IsType<string>(value);
     }
+
+    // An optional tag that holds its placeholder must match the literal the constructor compares it with.
+    using var pe = new PEReader(File.OpenRead(Assembly.Load("Branding").Location));
+    var md = pe.GetMetadataReader();
+    var literals = new HashSet<string>();
+    for (var h = MetadataTokens.UserStringHandle(1); !h.IsNil; h = md.GetNextHandle(h))
+      literals.Add(md.GetUserString(h));
+    foreach (var key in new[] { "department", "partner", "channel", "campaign", "language" })
+      Assert.Contains((string)values[key]!, literals);
   }
 }
