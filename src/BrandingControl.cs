@@ -24,10 +24,9 @@ public class BrandingControl : Control
     // Makes a theme style keyed by this type supply the template.
     DefaultStyleKeyProperty.OverrideMetadata(typeof(BrandingControl), new FrameworkPropertyMetadata(typeof(BrandingControl)));
 
-    var prefix = "default";
     // Keys are the prefix plus a suffix, e.g. "iolodefault_ecommid"; a missing key throws on
     // ToString.
-    prefix = "iolodefault";
+    var prefix = "iolodefault";
 
     //initialize mandatory metadata tags
     ShortName         = Properties.Resources.ResourceManager.GetObject(prefix + "_shortname").ToString().ToUpper();
